@@ -1,0 +1,2 @@
+#:project ../src
+foreach (var arg in args) NorraTix.Mono.LogHelper.Log(arg);
