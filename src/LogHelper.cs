@@ -7,10 +7,9 @@ namespace NorraTix.Mono
     {
         static LogHelper()
         {
-            var ps = "NorraTix";
             // openlog keeps this pointer rather than copying the name, so the unmanaged string
             // must stay allocated for the process lifetime.
-            Syscall.openlog(Marshal.StringToHGlobalAuto(ps), 
+            Syscall.openlog(Marshal.StringToHGlobalAuto("NorraTix"), 
                 SyslogOptions.LOG_PID | SyslogOptions.LOG_PERROR,
                 SyslogFacility.LOG_LOCAL5); // OPEN LOG
         }
